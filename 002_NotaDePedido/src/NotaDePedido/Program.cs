@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Forms;
+
+namespace NotaDePedido
+{
+    public static class Program
+    {
+        /// <summary>
+        /// Windows Forms needs a single-threaded apartment on the UI thread.
+        /// </summary>
+        [STAThread]
+        public static void Main(string[] argumentos)
+        {
+            // Any failure, including missing arguments or errors while the window runs, is logged
+            // and shown rather than left unhandled.
+            try
+            {
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+
+                // The declaration number comes first and the connection string second.
+                GlobalVar.NroDjai           = argumentos[0];
+                GlobalVar.ConnectionString  = argumentos[1];
+
+                Log.getLog().Info("COMIENZA PROGRAMA NroDjai_parametro " + GlobalVar.NroDjai);
+
+                Application.Run(new Form1(GlobalVar.NroDjai, GlobalVar.ConnectionString));
+            }
+            catch (Exception e)
+            {
+                Log.getLog().Error("Main " + e.Message.ToString());
+                MessageBox.Show(e.Message);
+            }
+        }
+    }
+}
