@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Alpha.Util;
-using DevExpress.XtraReports;
 
 namespace Consulta_DJAI
 {

@@ -2,12 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Drawing;
-using DevExpress.XtraPrinting.Native;
-using DevExpress.XtraPrinting.BarCode;
 
 namespace Consulta_DJAI
 {

@@ -21,7 +21,7 @@ namespace Consulta_DJAI.BO
 
             try
             {
-                using (var connection = new SqlConnection(Util.Procesos.ConnectionStringEntidad))
+                using (var connection = new SqlConnection(Procesos.ConnectionStringEntidad))
                 {
                     using (var command = new SqlCommand())
                     {

@@ -22,7 +22,7 @@ namespace Consulta_DJAI.Reportes
 
             try
             {
-                using (var connection = new SqlConnection(Util.Procesos.ConnectionStringEntidad))
+                using (var connection = new SqlConnection(Procesos.ConnectionStringEntidad))
                 {
                     using (var command = new SqlCommand())
                     {
