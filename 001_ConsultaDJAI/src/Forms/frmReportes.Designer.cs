@@ -142,39 +142,39 @@ namespace Consulta_DJAI.Forms
 			// 
 			this.cmdGenerar.Location = new System.Drawing.Point(12, 56);
 			this.cmdGenerar.Name = "cmdGenerar";
-			this.cmdGenerar.Size = new System.Drawing.Size(115, 23);
+			this.cmdGenerar.Size = new System.Drawing.Size(140, 23);
 			this.cmdGenerar.Text = "Generar";
 			this.cmdGenerar.Click += new System.EventHandler(this.cmdGenerar_Click);
 			// 
 			// cmdIncompletas
 			// 
-			this.cmdIncompletas.Location = new System.Drawing.Point(132, 56);
+			this.cmdIncompletas.Location = new System.Drawing.Point(162, 56);
 			this.cmdIncompletas.Name = "cmdIncompletas";
-			this.cmdIncompletas.Size = new System.Drawing.Size(115, 23);
+			this.cmdIncompletas.Size = new System.Drawing.Size(140, 23);
 			this.cmdIncompletas.Text = "DJAI Incompletas";
 			this.cmdIncompletas.Click += new System.EventHandler(this.cmdIncompletas_Click);
 			// 
 			// cmdMovimientos
 			// 
-			this.cmdMovimientos.Location = new System.Drawing.Point(252, 56);
+			this.cmdMovimientos.Location = new System.Drawing.Point(312, 56);
 			this.cmdMovimientos.Name = "cmdMovimientos";
-			this.cmdMovimientos.Size = new System.Drawing.Size(115, 23);
+			this.cmdMovimientos.Size = new System.Drawing.Size(140, 23);
 			this.cmdMovimientos.Text = "Movimientos de Estados";
 			this.cmdMovimientos.Click += new System.EventHandler(this.cmdMovimientos_Click);
 			// 
 			// cmdGrafico
 			// 
-			this.cmdGrafico.Location = new System.Drawing.Point(372, 56);
+			this.cmdGrafico.Location = new System.Drawing.Point(462, 56);
 			this.cmdGrafico.Name = "cmdGrafico";
-			this.cmdGrafico.Size = new System.Drawing.Size(115, 23);
+			this.cmdGrafico.Size = new System.Drawing.Size(140, 23);
 			this.cmdGrafico.Text = "Gráfico por Estado";
 			this.cmdGrafico.Click += new System.EventHandler(this.cmdGrafico_Click);
 			// 
 			// cmdExportar
 			// 
-			this.cmdExportar.Location = new System.Drawing.Point(492, 56);
+			this.cmdExportar.Location = new System.Drawing.Point(612, 56);
 			this.cmdExportar.Name = "cmdExportar";
-			this.cmdExportar.Size = new System.Drawing.Size(115, 23);
+			this.cmdExportar.Size = new System.Drawing.Size(140, 23);
 			this.cmdExportar.Text = "Exportar a XLS";
 			this.cmdExportar.Click += new System.EventHandler(this.cmdExportar_Click);
 			// 
