@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using NPOI.HSSF.UserModel;
 using NUnit.Framework;
 using static Consulta_DJAI.Tests.Ventanas;
 using static Consulta_DJAI.Tests.Form1Tests;
@@ -25,25 +23,6 @@ namespace Consulta_DJAI.Tests
         {
             Mensajes.Clear();
             Conectar();
-        }
-
-        /// <summary>The rows of the one .xls file a window exported into the folder.</summary>
-        static List<string> LeerExportacion(Environment.SpecialFolder carpeta, string patron)
-        {
-            string archivo = Directory.GetFiles(Environment.GetFolderPath(carpeta), patron).Single();
-            try
-            {
-                using (FileStream stream = File.OpenRead(archivo))
-                {
-                    NPOI.SS.UserModel.ISheet hoja = new HSSFWorkbook(stream).GetSheetAt(0);
-                    return Enumerable.Range(0, hoja.LastRowNum + 1)
-                        .Select(i => string.Join("|", hoja.GetRow(i).Cells.Select(c => c.ToString()))).ToList();
-                }
-            }
-            finally
-            {
-                File.Delete(archivo);
-            }
         }
 
         [Test]

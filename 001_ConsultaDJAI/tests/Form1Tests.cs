@@ -87,6 +87,8 @@ namespace Consulta_DJAI.Tests
         {
             CollectionAssert.AreEquivalent(new[] { D1, D2, D3, D4 }, Buscar(f => { }));
             Assert.AreEqual("Cantidad de Registros: 4", Campo<ToolStripStatusLabel>(form, "statuslabel1").Text);
+            Click(form, "cmdExportar");
+            Assert.AreEqual(5, LeerExportacion(Environment.SpecialFolder.MyDocuments, "Exp_DJAI_*.XLS").Count);
             CollectionAssert.AreEquivalent(new[] { D1, D4 }, Buscar(f => Campo<DevExpress.XtraEditors.ComboBoxEdit>(f, "cboEstado").SelectedIndex = 1));
             CollectionAssert.AreEquivalent(new[] { D4 }, Buscar(f => Campo<DevExpress.XtraEditors.DateEdit>(f, "dtDesde").DateTime = new DateTime(2024, 2, 1)));
             Assert.IsEmpty(Buscar(f => Campo<DevExpress.XtraEditors.DateEdit>(f, "dtHasta").DateTime = new DateTime(2024, 1, 31)));

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using NPOI.HSSF.UserModel;
 
 namespace Consulta_DJAI.Tests
 {
@@ -85,6 +87,25 @@ namespace Consulta_DJAI.Tests
             DevExpress.XtraGrid.Views.Grid.GridView view = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(form, vista);
             DataGridView grilla = view.GridControl.Controls.OfType<DataGridView>().First();
             grilla.CurrentCell = grilla.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        /// <summary>The rows of the one .xls file a window exported into the folder.</summary>
+        public static List<string> LeerExportacion(Environment.SpecialFolder carpeta, string patron)
+        {
+            string archivo = Directory.GetFiles(Environment.GetFolderPath(carpeta), patron).Single();
+            try
+            {
+                using (FileStream stream = File.OpenRead(archivo))
+                {
+                    NPOI.SS.UserModel.ISheet hoja = new HSSFWorkbook(stream).GetSheetAt(0);
+                    return Enumerable.Range(0, hoja.LastRowNum + 1)
+                        .Select(i => string.Join("|", hoja.GetRow(i).Cells.Select(c => c.ToString()))).ToList();
+                }
+            }
+            finally
+            {
+                File.Delete(archivo);
+            }
         }
 
         /// <summary>A key typed on a grid, as its inner DataGridView receives it.</summary>
