@@ -70,9 +70,7 @@ namespace Consulta_DJAI
             }
             if (!Convert.IsDBNull(dr["CANTIDAD"]))
             {
-                // Convert.ToInt16 throws OverflowException above 32767, and that surfaces through
-                // the caller's catch as a null list.
-                graficoEstadosDJAI.CANTIDAD = Convert.ToInt16(dr["CANTIDAD"]);
+                graficoEstadosDJAI.CANTIDAD = Convert.ToInt32(dr["CANTIDAD"]);
             }
             return graficoEstadosDJAI;
         }
