@@ -27,10 +27,12 @@ namespace Consulta_DJAI
         }
 
         /// <summary>
-        /// Saves the new status first, then a history row that carries the same status id.
+        /// Saves the new status first, then a history row that carries the same status id; with no
+        /// status chosen it saves nothing.
         /// </summary>
         private void cmdAceptar_Click(object sender, EventArgs e)
         {
+            if (cboEstado.SelectedItem == null) return;
             Caratula_DJAIParam param = new Caratula_DJAIParam();
             param.Despacho = _IDN_DESPACHO;
             if (cboEstado.SelectedItem != null) param.Id_estado_djai = (cboEstado.SelectedItem as ESTADOS_DJAI).Generadorid;

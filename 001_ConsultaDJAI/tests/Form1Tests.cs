@@ -138,6 +138,14 @@ namespace Consulta_DJAI.Tests
         {
             BuscarYEnfocar(D3);
             int movimientos = Movimientos_Estados_DespachosDA.selectBy(D3).Count;
+            // With no state chosen (the current one is not in the list) Aceptar saves nothing.
+            using (frmEditDJAI sinEstado = new frmEditDJAI(D3, "SIN ESTADO"))
+            {
+                sinEstado.Show();
+                Click(sinEstado, "cmdAceptar");
+                Assert.IsNull(sinEstado._NuevoEstado);
+            }
+            Assert.AreEqual(movimientos, Movimientos_Estados_DespachosDA.selectBy(D3).Count);
             Cuando<frmEditDJAI>(f =>
             {
                 Assert.AreEqual("VENCIDA", Campo<DevExpress.XtraEditors.ComboBoxEdit>(f, "cboEstado").Text);
