@@ -297,9 +297,8 @@ namespace Consulta_DJAI
             if (datos == null)
             {
                 MessageBox.Show("Error");
-                // Close is called from inside the constructor here, before the form has been
-                // shown.
-                this.Close();
+                // Called from the constructor, before the form is shown: it closes once shown.
+                if (IsHandleCreated) this.Close(); else this.Load += delegate { this.Close(); };
             }
             else
             {
@@ -326,7 +325,7 @@ namespace Consulta_DJAI
 
         private void frmDetalleCancelacion_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '{')
+            if (e.KeyChar == (Char)27)
             {
                 cmdCerrar_Click(sender, e);
             }

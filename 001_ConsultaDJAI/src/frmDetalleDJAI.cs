@@ -123,7 +123,8 @@ namespace Consulta_DJAI
             if (dataIC == null)
             {
                 MessageBox.Show("Error");
-                this.Close();
+                // The constructor loads the first tab before the form is shown; it closes once shown.
+                if (IsHandleCreated) this.Close(); else this.Load += delegate { this.Close(); };
             }
             else
             {
@@ -169,7 +170,7 @@ namespace Consulta_DJAI
                 if (data == null)
                 {
                     MessageBox.Show("Error");
-                    this.Close();
+                    if (IsHandleCreated) this.Close(); else this.Load += delegate { this.Close(); };
                 }
                 else
                 {
@@ -188,7 +189,7 @@ namespace Consulta_DJAI
                 if (data == null)
                 {
                     MessageBox.Show("Error");
-                    this.Close();
+                    if (IsHandleCreated) this.Close(); else this.Load += delegate { this.Close(); };
                 }
                 else
                 {
@@ -212,7 +213,7 @@ namespace Consulta_DJAI
             if (!djaiBasico)
             {
                 DevExpress.XtraGrid.Views.Base.ColumnView view = (DevExpress.XtraGrid.Views.Base.ColumnView)gridControl1.MainView;
-                string IDN_DESPACHO = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, colDESPACHO);
+                string IDN_DESPACHO = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns["DESPACHO"]);
                 // Item and sub-item are read by column position 1 and 2, so they rely on the full
                 // view's column order: Despacho, Item, Sub Item.
                 string cod_sec = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns[1]);
@@ -246,8 +247,8 @@ namespace Consulta_DJAI
         {
             cmdExportarInfo.Enabled = false;
             DevExpress.XtraGrid.Views.Base.ColumnView view = (DevExpress.XtraGrid.Views.Base.ColumnView)gridControl1.MainView;
-            String IDN_DESPACHO = Convert.ToString(view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, colDESPACHO));
-            if (IDN_DESPACHO == null)
+            String IDN_DESPACHO = Convert.ToString(view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns["DESPACHO"]));
+            if (String.IsNullOrEmpty(IDN_DESPACHO))
             {
                 cmdExportarInfo.Enabled = true;
                 return;

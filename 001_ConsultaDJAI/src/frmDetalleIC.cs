@@ -60,9 +60,8 @@ namespace Consulta_DJAI
                 if (oList_DetalleIC == null)
                 {
                     System.Windows.Forms.MessageBox.Show("Error");
-                    // Closing from inside the constructor path runs before the form is shown, so
-                    // callers may get a form that is already closed.
-                    this.Close();
+                    // From the constructor the form is not shown yet, so it closes once it is.
+                    if (IsHandleCreated) this.Close(); else this.Load += delegate { this.Close(); };
                 }
                 else
                 {
@@ -80,7 +79,7 @@ namespace Consulta_DJAI
                 if (oList_DetalleIC_Basica == null)
                 {
                     System.Windows.Forms.MessageBox.Show("Error");
-                    this.Close();
+                    if (IsHandleCreated) this.Close(); else this.Load += delegate { this.Close(); };
                 }
                 else
                 {
@@ -156,7 +155,7 @@ namespace Consulta_DJAI
             DevExpress.XtraGrid.Views.Base.ColumnView view = gridControlIC.MainView as DevExpress.XtraGrid.Views.Base.ColumnView;
             string despacho= Convert.ToString(view.GetRowCellDisplayText(gridViewIC.FocusedRowHandle, colDESPACHO));
 
-            if (despacho == null)
+            if (String.IsNullOrEmpty(despacho))
             {
                 cmdExportarInfoIC.Enabled = true;
                 return;
@@ -338,9 +337,7 @@ namespace Consulta_DJAI
                         mt.descRech_part = (string)dr["descRech_part"];  
                         mt.descRech = (string)dr["descRech"];  
                         mt.entidadbloq = (string)dr["entidadbloq"];  
-                        // FechaCarga is the only column typed as nullable, but the direct cast
-                        // still throws on a database null rather than yielding null.
-                        mt.FechaCarga = (DateTime?)dr["FechaCarga"];  
+                        mt.FechaCarga = dr["FechaCarga"] as DateTime?;  
                         mt.ArchivoOrigen = (string)dr["ArchivoOrigen"];  
 						
 								lstMovimiento.Add(mt);

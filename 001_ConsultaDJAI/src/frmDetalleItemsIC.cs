@@ -52,7 +52,7 @@ namespace Consulta_DJAI
 
                 if (items == null)
                 {
-                    MessageBox.Show("Error"); this.Close();
+                    MessageBox.Show("Error"); if (IsHandleCreated) this.Close(); else this.Load += delegate { this.Close(); };
                 }
                 else
                 {
@@ -71,7 +71,7 @@ namespace Consulta_DJAI
 
                 if (items == null)
                 {
-                    MessageBox.Show("Error"); this.Close();
+                    MessageBox.Show("Error"); if (IsHandleCreated) this.Close(); else this.Load += delegate { this.Close(); };
                 }
                 else
                 {
@@ -113,8 +113,8 @@ namespace Consulta_DJAI
             DevExpress.XtraGrid.Views.Base.ColumnView operadorview = gridControl1.MainView as DevExpress.XtraGrid.Views.Base.ColumnView;
             // Takes the display text of the Despacho cell in the focused row, so the report is
             // filtered by what the user sees.
-            String _despacho = Convert.ToString(operadorview.GetRowCellDisplayText(gridView1.FocusedRowHandle, colDESPACHO));
-            if ( _despacho == null)
+            String _despacho = Convert.ToString(operadorview.GetRowCellDisplayText(gridView1.FocusedRowHandle, operadorview.Columns["DESPACHO"]));
+            if (String.IsNullOrEmpty(_despacho))
             {
                 // The button is disabled while the report builds; every exit path must re-enable
                 // it.

@@ -57,10 +57,13 @@ namespace Consulta_DJAI.Tests
                 StringAssert.StartsWith(D1 + "|1|0|100", filas[1]);
 
                 string titulo = null;
-                Cuando<PrintPreviewDialog>(f => { titulo = f.Text; f.Close(); });
+                List<string> despachos = null;
+                Cuando<PrintPreviewDialog>(f => { titulo = f.Text; despachos = ColumnaVistaPrevia(f, "DESPACHO"); f.Close(); });
                 Click(form, "cmdExportarInfo");
                 Esperar(() => titulo != null);
                 Assert.AreEqual("Detalle de Consumos SIMI", titulo);
+                // The focused row's declaration filters the report: its 3 items, item 1/0 once for each IC04.
+                CollectionAssert.AreEqual(Enumerable.Repeat(D1, 4), despachos);
             }
         }
 
@@ -96,6 +99,13 @@ namespace Consulta_DJAI.Tests
                 typeof(frmDetalleItemsIC).GetMethod("cmdInformacionBasica_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(form, new object[] { null, EventArgs.Empty });
                 CollectionAssert.AreEqual(new[] { "40", "50" }, Columna(form, "gridView1", "CANTIDAD").Select(c => decimal.Parse(c).ToString("0")));
+                // In the basic view the report is still filtered by the focused entry (hidden button too).
+                List<string> ic04 = null;
+                Cuando<PrintPreviewDialog>(f => { ic04 = ColumnaVistaPrevia(f, "IC04"); f.Close(); });
+                typeof(frmDetalleItemsIC).GetMethod("cmdExportarInfo_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Esperar(() => ic04 != null);
+                CollectionAssert.AreEqual(new[] { IC1, IC1 }, ic04);
                 Click(form, "cmdExportar");
                 Assert.AreEqual(3, LeerExportacion(Environment.SpecialFolder.MyDocuments, "Exp_" + IC1 + "_*.XLS").Count);
             }
@@ -144,6 +154,21 @@ namespace Consulta_DJAI.Tests
             Assert.AreEqual(-1, Caratula_DJAIDA.updateEstado(new Caratula_DJAIParam { Despacho = D1, Id_estado_djai = 2 }));
             Assert.AreEqual(-1, CARATULA_DJAI_EDICIONDA.update(new CARATULA_DJAI_EDICION { DESPACHO = D1 }));
             Assert.AreEqual(4, Mensajes.Count(m => m.Contains("noexiste")), string.Join("\n", Mensajes));
+        }
+
+        [Test]
+        public void ConUnaBaseQueFalla_LosDetallesAvisanYSeCierranAlAbrirse()
+        {
+            Procesos.ConnectionStringEntidad = "Data Source=127.0.0.1,14330;Initial Catalog=noexiste;User ID=djai;Password=djai";
+            foreach (Form form in new Form[] { new frmDetalleDJAI(D1), new frmDetalleDJAI(D1, true), new frmDetalleIC(D1),
+                new frmDetalleItemsIC(IC1), new frmDetalleCancelacion(D1, "1", "0") })
+            {
+                using (form)
+                {
+                    Assert.AreEqual(DialogResult.Cancel, form.ShowDialog(), form.Name);
+                }
+            }
+            Assert.AreEqual(5, Mensajes.Count(m => m == ": Error"), string.Join("\n", Mensajes));
         }
     }
 }

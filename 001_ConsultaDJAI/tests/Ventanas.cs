@@ -81,6 +81,13 @@ namespace Consulta_DJAI.Tests
             return Enumerable.Range(0, grilla.Rows.Count).Select(i => view.GetRowCellDisplayText(i, view.Columns[fieldName])).ToList();
         }
 
+        /// <summary>The rows a report preview shows: the texts of the column with that caption.</summary>
+        public static List<string> ColumnaVistaPrevia(PrintPreviewDialog vista, string encabezado)
+        {
+            int columna = Array.IndexOf(Campo<string[]>(vista.Document, "encabezados"), encabezado);
+            return Campo<List<string[]>>(vista.Document, "filas").Select(f => f[columna]).ToList();
+        }
+
         /// <summary>Focuses a row of a grid as a click on it would.</summary>
         public static void Enfocar(object form, string vista, int fila)
         {

@@ -31,12 +31,12 @@ INSERT INTO IC04 (IDN_DESPACHO, DECLARACION_A_CANCELAR, FECHA_OFICIALIZACION, DE
 INSERT INTO IC04_ITEMS (IDN_DESPACHO, NRO_ITEM, NRO_SUBITEM, CANTIDAD) VALUES
 ('24001IC04000001X', 1, 0, 40), ('24001IC04000001X', 2, 1, 50), ('24001IC04000002Y', 1, 0, 20);
 
--- Interventions of D1: one AUT, one OBS, one PEN (so OBS = 1, other states = 2).
+-- Interventions of D1: one AUT, one OBS, one PEN (so OBS = 1, other states = 2); the PEN one has no load date.
 INSERT INTO MOVIMIENTO_TERCEROS (Id, idDecla, cuitImEx, codEstado, descEstado, codEstadoInt, descEstadoInt,
     fInterv, entidadbloq, FechaCarga, ArchivoOrigen) VALUES
 (1, '24001DJAI000001A', '30111111111', 'OFIC', 'OFICIALIZADA', 'AUT', 'AUTORIZADA', '2024-01-12', 'ANMAT', '2024-01-13 08:00:00', 'TER1'),
 (2, '24001DJAI000001A', '30111111111', 'OFIC', 'OFICIALIZADA', 'OBS', 'OBSERVADA', '2024-01-12', 'SENASA', '2024-01-13 08:00:00', 'TER1'),
-(3, '24001DJAI000001A', '30111111111', 'OFIC', 'OFICIALIZADA', 'PEN', 'PENDIENTE', '', 'INAL', '2024-01-13 08:00:00', 'TER1');
+(3, '24001DJAI000001A', '30111111111', 'OFIC', 'OFICIALIZADA', 'PEN', 'PENDIENTE', '', 'INAL', NULL, 'TER1');
 
 -- State movements: D1 one (state 1); D2 three (state 1, then state 2 twice, last on 2024-04-05).
 INSERT INTO MOVIMIENTOS_ESTADOS_DESPACHOS (Generadorid, Creadopor, Creadoel, Modificadopor, Modificadoel,

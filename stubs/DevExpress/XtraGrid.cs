@@ -422,18 +422,14 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>
-        /// The cell's text as shown, or "" when there is no such row. A column that is no longer
-        /// in the view is read through the view's column of the same field.
+        /// The cell's text as shown, or "" when there is no such row or the column is not in the
+        /// view (a designer column after Columns.Clear(), for one).
         /// </summary>
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
-            if (column == null)
+            if (column == null || !Columns.Contains(column))
             {
                 return "";
-            }
-            if (!Columns.Contains(column))
-            {
-                column = Columns[column.FieldName] ?? column;
             }
             object valor = ValorCelda(rowHandle, column);
             if (valor == null || valor is DBNull)
