@@ -26,9 +26,9 @@ namespace Consulta_DJAI
                     oCmd.CommandText = "sp_CARATULA_DJAI_EDICIONUpdate";
                     oCmd.CommandTimeout = 10;
                     oCmd.Parameters.AddWithValue("@DESPACHO", caratula_djai_edicion.DESPACHO);
-                    oCmd.Parameters.AddWithValue("@MedioTransporteAsignado", caratula_djai_edicion.MedioTransporteAsignado);
+                    oCmd.Parameters.AddWithValue("@MedioTransporteAsignado", (object)caratula_djai_edicion.MedioTransporteAsignado ?? DBNull.Value);
                     oCmd.Parameters.AddWithValue("@FechaArrivoAsignada", caratula_djai_edicion.FechaArrivoAsignada);
-                    oCmd.Parameters.AddWithValue("@NotasAsignadas", caratula_djai_edicion.NotasAsignadas);
+                    oCmd.Parameters.AddWithValue("@NotasAsignadas", (object)caratula_djai_edicion.NotasAsignadas ?? DBNull.Value);
                     return oCmd.ExecuteNonQuery();
                 }
             }

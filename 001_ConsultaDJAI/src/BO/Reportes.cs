@@ -5,14 +5,13 @@ using System.Data.SqlClient;
 namespace Consulta_DJAI.BO
 {
     /// <summary>
-    /// Report queries for the business layer. Errors are swallowed here and never shown to the
-    /// user.
+    /// Report queries for the business layer. Errors are shown to the user and returned as null.
     /// </summary>
     public static class Reportes
     {
         /// <summary>
-        /// Lists incomplete declarations between the two dates and returns null on any failure, so
-        /// null can mean a timeout as well as a bad connection.
+        /// Lists incomplete declarations between the two dates. On any failure, a timeout as well as
+        /// a bad connection, it shows the error and returns null.
         /// </summary>
         public static DataTable getDatosDJAIIncompletos(DateTime Fecha_Desde, DateTime Fecha_Hasta)
         {
@@ -44,8 +43,9 @@ namespace Consulta_DJAI.BO
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Reportes->getDatosDJAIIncompletos");
                 return null;
             }
         }

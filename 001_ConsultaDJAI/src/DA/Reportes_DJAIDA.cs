@@ -400,9 +400,7 @@ namespace Consulta_DJAI.DA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Reportes_DJAIDA->Reportes_DJAI");
-                // On any error this returns true, so a failed lookup is reported to callers as
-                // "exists" and the message box is the only sign of the failure.
-                return true;
+                return false;
             }
             finally
             {

@@ -12,8 +12,7 @@ namespace Consulta_DJAI.Reportes
         { }
 
         /// <summary>
-        /// Unlike the other readers, any failure returns null without showing a message, so a null
-        /// result is the only sign of an error.
+        /// Like the other readers, any failure is shown and returns null.
         /// </summary>
         public static System.Data.DataTable getDatosReporte()
         {
@@ -38,8 +37,9 @@ namespace Consulta_DJAI.Reportes
                     return retorno;
                 }
             }
-            catch (Exception)
-            {                                
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "MovimientosEstadosDespachos_da->getDatosReporte");
                 return null;
             }
         }
