@@ -5,6 +5,8 @@ namespace NotaDePedido
 {
     public static class Program
     {
+        private static bool primeraVez = true;
+
         /// <summary>
         /// Windows Forms needs a single-threaded apartment on the UI thread.
         /// </summary>
@@ -16,7 +18,9 @@ namespace NotaDePedido
             try
             {
                 Application.EnableVisualStyles();
-                Application.SetCompatibleTextRenderingDefault(false);
+                // Allowed only before the process's first window; a test calls Main more than once.
+                if (primeraVez) Application.SetCompatibleTextRenderingDefault(false);
+                primeraVez = false;
 
                 // The declaration number comes first and the connection string second.
                 GlobalVar.NroDjai           = argumentos[0];
