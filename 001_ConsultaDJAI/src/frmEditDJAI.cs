@@ -35,7 +35,7 @@ namespace Consulta_DJAI
             if (cboEstado.SelectedItem == null) return;
             Caratula_DJAIParam param = new Caratula_DJAIParam();
             param.Despacho = _IDN_DESPACHO;
-            if (cboEstado.SelectedItem != null) param.Id_estado_djai = (cboEstado.SelectedItem as ESTADOS_DJAI).Generadorid;
+            param.Id_estado_djai = (cboEstado.SelectedItem as ESTADOS_DJAI).Generadorid;
 
             Caratula_DJAIDA.updateEstado(param);
 
