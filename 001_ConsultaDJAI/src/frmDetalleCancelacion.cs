@@ -316,8 +316,8 @@ namespace Consulta_DJAI
 
         private void gridControl1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 27 is Escape, which the status bar tells the user closes the dialog.
-            if (e.KeyChar == (Char)27)
+            // The status bar tells the user that Escape closes the dialog.
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 cmdCerrar_Click(sender, e);
             }
@@ -325,7 +325,7 @@ namespace Consulta_DJAI
 
         private void frmDetalleCancelacion_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 cmdCerrar_Click(sender, e);
             }

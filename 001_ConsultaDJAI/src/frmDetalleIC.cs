@@ -131,13 +131,13 @@ namespace Consulta_DJAI
             // Enter acts like a double click and Escape like the close button, matching the hint
             // shown in the status strip; KeyPreview is set in the constructor for keyboard
             // handling.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 gridControl1_DoubleClick(sender, e);
 
             }
 
-            if (e.KeyChar == 27)//Escape
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 cmdCerrar_Click(sender, e);
 

@@ -96,12 +96,12 @@ namespace Consulta_DJAI
 
         private void gridControl1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter is routed through the double-click handler, so both gestures stay in step.
                 gridControl1_DoubleClick(sender, e);
             }
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 cmdCerrar_Click(sender, e);
             }
