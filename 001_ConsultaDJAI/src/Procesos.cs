@@ -35,8 +35,7 @@ namespace Consulta_DJAI
 			catch (Exception ex)
 			{
 				// Errors are shown here but not rethrown, so the caller continues.
-				var ds = ex.StackTrace.ToString();
-                MessageBox.Show("Error de Conexion" + "\n\n" + ds + "\n" + ex.Message.ToString());
+                MessageBox.Show("Error de Conexion" + "\n\n" + ex.StackTrace + "\n" + ex.Message);
 			}
 		}
 	} 

@@ -302,7 +302,7 @@ namespace Consulta_DJAI
             }
             else
             {
-                statuslabel1.Text = ("Cantidad de Registros: " + datos.Count.ToString());
+                statuslabel1.Text = "Cantidad de Registros: " + datos.Count.ToString();
 
                 // Columns bind by FieldName, so the list items must expose properties with those
                 // exact names.

@@ -247,7 +247,7 @@ namespace Consulta_DJAI
         {
             cmdExportarInfo.Enabled = false;
             DevExpress.XtraGrid.Views.Base.ColumnView view = (DevExpress.XtraGrid.Views.Base.ColumnView)gridControl1.MainView;
-            String IDN_DESPACHO = Convert.ToString(view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns["DESPACHO"]));
+            String IDN_DESPACHO = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns["DESPACHO"]);
             if (String.IsNullOrEmpty(IDN_DESPACHO))
             {
                 cmdExportarInfo.Enabled = true;
@@ -311,7 +311,7 @@ namespace Consulta_DJAI
                 String _argument = String.Format(CultureInfo.InvariantCulture, "/C {0}", _FileToExecute);
 
                 if (_CommandLine != null && _CommandLine.Length > 0)
-                    _argument += String.Format(CultureInfo.InvariantCulture, " {0}", _CommandLine, CultureInfo.InvariantCulture);
+                    _argument += String.Format(CultureInfo.InvariantCulture, " {0}", _CommandLine);
 
                 ProcessStartInfo startInfo = new ProcessStartInfo(_pathExecuter, _argument);
                 startInfo.CreateNoWindow = true;

@@ -153,7 +153,7 @@ namespace Consulta_DJAI
             // again on both exits shown.
             cmdExportarInfoIC.Enabled = false;
             DevExpress.XtraGrid.Views.Base.ColumnView view = gridControlIC.MainView as DevExpress.XtraGrid.Views.Base.ColumnView;
-            string despacho= Convert.ToString(view.GetRowCellDisplayText(gridViewIC.FocusedRowHandle, colDESPACHO));
+            string despacho= view.GetRowCellDisplayText(gridViewIC.FocusedRowHandle, colDESPACHO);
 
             if (String.IsNullOrEmpty(despacho))
             {

@@ -41,7 +41,7 @@ namespace Consulta_DJAI
             p.Despacho = this._IDN_DESPACHO;
             p.Observaciones = txObservaciones.Text;
             Caratula_DJAIDA.updateObservaciones(p);
-            _NUEVASOBSERVACIONES = (txObservaciones.Text);
+            _NUEVASOBSERVACIONES = txObservaciones.Text;
             this.Close();
         }
 

@@ -32,7 +32,7 @@ namespace NotaDePedido
             }
             catch (Exception e)
             {
-                Log.getLog().Error("Main " + e.Message.ToString());
+                Log.getLog().Error("Main " + e.Message);
                 MessageBox.Show(e.Message);
             }
         }
