@@ -65,9 +65,7 @@ namespace Consulta_DJAI
                     dr = oCmd.ExecuteReader();
                     if (dr.Read())
                     {
-                        CARATULA_DJAI_EDICION caratula_djai_edicion = loadCARATULA_DJAI_EDICION(dr);
-
-                        return caratula_djai_edicion;
+                        return loadCARATULA_DJAI_EDICION(dr);
                     }
 
                     return null;

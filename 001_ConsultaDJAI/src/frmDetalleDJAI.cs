@@ -254,11 +254,10 @@ namespace Consulta_DJAI
                 return;
             }
 
-            DevExpress.XtraReports.UI.XtraReport reporte = null;
             FiltrosReportes filtros = new FiltrosReportes();
             filtros.IDN_DESPACHO = IDN_DESPACHO;
 
-            reporte = new DJAI_Detalle_Full_rp();
+            DevExpress.XtraReports.UI.XtraReport reporte = new DJAI_Detalle_Full_rp();
 
             // The report is filled from the stored procedure with the focused row's declaration as
             // the only filter.

@@ -117,7 +117,7 @@ namespace Consulta_DJAI
             if (idn_despacho != "")
             {
 
-                frmDetalleItemsIC detalleItems = new frmDetalleItemsIC(idn_despacho); ;
+                frmDetalleItemsIC detalleItems = new frmDetalleItemsIC(idn_despacho);
                 detalleItems.ShowDialog(this);
 
 
@@ -161,21 +161,17 @@ namespace Consulta_DJAI
                 return;
             }
 
-            XtraReport rp = null;
-    
-
             FiltrosReportes filtros = new FiltrosReportes();
             filtros.IDN_DESPACHO = despacho;
             
      
       
-            rp = new DJAI_Detalle_Full_rp();
+            XtraReport rp = new DJAI_Detalle_Full_rp();
     
 
-            DataTable dt = null;
             // The report data comes from a stored procedure filtered only by the focused row's
             // despacho, independent of the grid's data source.
-            dt = Reportes_da.getDatosReporte("sp_rep_DJAI_Detalle_Full_Buscar", filtros);
+            DataTable dt = Reportes_da.getDatosReporte("sp_rep_DJAI_Detalle_Full_Buscar", filtros);
 
             rp.DataSource = dt;
             ReportPrintTool printTool = new ReportPrintTool(rp);
@@ -193,8 +189,7 @@ namespace Consulta_DJAI
 
         private void cmdExportar_Click(object sender, EventArgs e)
         {
-            string folders = String.Empty;
-            folders = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            string folders = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
             string fname = idn_despacho;
             DirectoryInfo folder = new DirectoryInfo(folders);
@@ -228,13 +223,12 @@ namespace Consulta_DJAI
             try
             {
                 process = new Process();
-                string FileName = _FileToExecute;
                 string Arguments = String.Empty;
                 if (_CommandLine != null && _CommandLine.Length > 0)
                     Arguments = _CommandLine;
 
 
-                ProcessStartInfo startInfo = new ProcessStartInfo(FileName, Arguments);
+                ProcessStartInfo startInfo = new ProcessStartInfo(_FileToExecute, Arguments);
 
                 startInfo.CreateNoWindow = true;
                 startInfo.UseShellExecute = false;

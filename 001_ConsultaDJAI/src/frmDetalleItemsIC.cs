@@ -122,13 +122,11 @@ namespace Consulta_DJAI
                 return;
             }
 
-            XtraReport reporte = null;
-
             FiltrosReportes filtro = new FiltrosReportes();
             filtro.IDN_DESPACHO = _despacho;
 
 
-            reporte = new Consulta_DJAI.Reportes.DJAI_Detalle_Full_rp();
+            XtraReport reporte = new Consulta_DJAI.Reportes.DJAI_Detalle_Full_rp();
             DataTable dt = Reportes_da.getDatosReporte("sp_rep_DJAI_Detalle_Full_Buscar", filtro);
 
             reporte.DataSource = dt;

@@ -349,8 +349,7 @@ namespace Consulta_DJAI.DA
                         // Any further rows are ignored, which relies on the key being unique.
                         if (dr.Read())
                         {
-                            Reportes_DJAI reportes_djai = loadReportes_DJAI(dr);
-                            return reportes_djai;
+                            return loadReportes_DJAI(dr);
                         }
                         return null;
                     }

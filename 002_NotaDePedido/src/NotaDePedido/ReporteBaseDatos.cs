@@ -41,9 +41,8 @@ namespace NotaDePedido
                     //PARAMETROS
                     cmd.Parameters.AddWithValue("@NroDjai", nroDjai);
                     
-                    SqlParameter param = new SqlParameter();
                     // Output parameter that receives the total in dollars.
-                    param = cmd.Parameters.Add(new SqlParameter("@montoTotalDolar", SqlDbType.Money));
+                    SqlParameter param = cmd.Parameters.Add(new SqlParameter("@montoTotalDolar", SqlDbType.Money));
                     param.Direction = ParameterDirection.Output;
 
                     dr = cmd.ExecuteReader();
