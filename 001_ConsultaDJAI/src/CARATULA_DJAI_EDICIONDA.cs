@@ -17,7 +17,7 @@ namespace Consulta_DJAI
         {
             try
             {
-                using (SqlConnection conn = new SqlConnection(global::Consulta_DJAI.Procesos.ConnectionStringEntidad))
+                using (SqlConnection conn = new SqlConnection(Procesos.ConnectionStringEntidad))
                 using (SqlCommand oCmd = new SqlCommand())
                 {
                     conn.Open();
@@ -53,7 +53,7 @@ namespace Consulta_DJAI
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection conn = new SqlConnection(global::Consulta_DJAI.Procesos.ConnectionStringEntidad))
+                using (SqlConnection conn = new SqlConnection(Procesos.ConnectionStringEntidad))
                 using (SqlCommand oCmd = new SqlCommand())
                 {
                     conn.Open();

@@ -23,7 +23,7 @@ namespace Consulta_DJAI
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection conn = new SqlConnection(global::Consulta_DJAI.Procesos.ConnectionStringEntidad))
+                using (SqlConnection conn = new SqlConnection(Procesos.ConnectionStringEntidad))
                 using (SqlCommand oCmd = new SqlCommand())
                 {
                     conn.Open();
@@ -37,7 +37,7 @@ namespace Consulta_DJAI
                     dr = oCmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        Movimientos_Estados_Despachos c = global::Consulta_DJAI.Movimientos_Estados_DespachosDA.loadMovimientos_Estados_Despachos(dr);
+                        Movimientos_Estados_Despachos c = loadMovimientos_Estados_Despachos(dr);
                         list.Add(c);
                     }
                     return list;
@@ -64,7 +64,7 @@ namespace Consulta_DJAI
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection conn = new SqlConnection(global::Consulta_DJAI.Procesos.ConnectionStringEntidad))
+                using (SqlConnection conn = new SqlConnection(Procesos.ConnectionStringEntidad))
                 using (SqlCommand oCmd = new SqlCommand())
                 {
                     conn.Open();
@@ -77,7 +77,7 @@ namespace Consulta_DJAI
                     dr = oCmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        Movimientos_Estados_Despachos c = global::Consulta_DJAI.Movimientos_Estados_DespachosDA.loadMovimientos_Estados_Despachos(dr);
+                        Movimientos_Estados_Despachos c = loadMovimientos_Estados_Despachos(dr);
                         list.Add(c);
                     }
                     return list;

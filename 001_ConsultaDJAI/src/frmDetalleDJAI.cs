@@ -119,7 +119,7 @@ namespace Consulta_DJAI
         /// </summary>
         private void cargarDatosIC(string IDN_DESPACHO)
         {
-            List<DetalleIC> dataIC = Consulta_DJAI.DetalleICDA.selectAll(IDN_DESPACHO);
+            List<DetalleIC> dataIC = DetalleICDA.selectAll(IDN_DESPACHO);
             if (dataIC == null)
             {
                 MessageBox.Show("Error");
@@ -165,7 +165,7 @@ namespace Consulta_DJAI
         {
             if (!Basico)
             {
-                List<Detalle_DJAI> data = Consulta_DJAI.Detalle_DJAIDA.selectAll(IDN_DESPACHO);
+                List<Detalle_DJAI> data = Detalle_DJAIDA.selectAll(IDN_DESPACHO);
 
                 if (data == null)
                 {
@@ -184,7 +184,7 @@ namespace Consulta_DJAI
             }
             else
             {
-                List<Detalle_DJAI_Basica> data = Consulta_DJAI.Detalle_DJAI_BasicaDA.selectData(IDN_DESPACHO);
+                List<Detalle_DJAI_Basica> data = Detalle_DJAI_BasicaDA.selectData(IDN_DESPACHO);
 
                 if (data == null)
                 {

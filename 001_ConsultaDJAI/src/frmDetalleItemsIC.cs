@@ -126,7 +126,7 @@ namespace Consulta_DJAI
             filtro.IDN_DESPACHO = _despacho;
 
 
-            XtraReport reporte = new Consulta_DJAI.Reportes.DJAI_Detalle_Full_rp();
+            XtraReport reporte = new DJAI_Detalle_Full_rp();
             DataTable dt = Reportes_da.getDatosReporte("sp_rep_DJAI_Detalle_Full_Buscar", filtro);
 
             reporte.DataSource = dt;

@@ -13,7 +13,7 @@ namespace Consulta_DJAI.DA
         /// failure or any exception occurs. Errors are shown in a message box and not rethrown, so
         /// this must be called from the UI thread.
         /// </summary>
-        public static Int32 insert(Consulta_DJAI.Reportes_DJAI reportes_djai)
+        public static Int32 insert(Reportes_DJAI reportes_djai)
         {
             try
             {
@@ -83,7 +83,7 @@ namespace Consulta_DJAI.DA
         /// Updates the definition identified by Generadorid, sending every field, so fields left at
         /// their defaults overwrite stored values.
         /// </summary>
-        public static Int32 update(Consulta_DJAI.Reportes_DJAI reportes_djai)
+        public static Int32 update(Reportes_DJAI reportes_djai)
         {
             try
             {

@@ -21,7 +21,7 @@ namespace Consulta_DJAI.Reportes
 
             try
             {
-                using (SqlConnection oCon = new SqlConnection(global::Consulta_DJAI.Procesos.ConnectionStringEntidad))
+                using (SqlConnection oCon = new SqlConnection(Procesos.ConnectionStringEntidad))
                 using (SqlCommand oCmd = new SqlCommand())
                 {
                     oCon.Open();
