@@ -260,7 +260,7 @@ namespace Consulta_DJAI
         /// <summary>
         /// Logs one status change for a declaration, with the same return contract as updateEstado.
         /// </summary>
-        public static int insetMovimientos_Estados_Despachos(Movimientos_Estados_Despachos movimientos_Estados_Despachos)
+        public static int insertMovimientos_Estados_Despachos(Movimientos_Estados_Despachos movimientos_Estados_Despachos)
         {
             try
             {

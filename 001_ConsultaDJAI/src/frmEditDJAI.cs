@@ -41,7 +41,7 @@ namespace Consulta_DJAI
 
             // This is set only here, so it stays null when the form is closed with Cancelar.
             _NuevoEstado = cboEstado.Text;
-            Caratula_DJAIDA.insetMovimientos_Estados_Despachos(
+            Caratula_DJAIDA.insertMovimientos_Estados_Despachos(
                 new Movimientos_Estados_Despachos() { Creadopor = 1, Creadoel = DateTime.Now, Modificadopor = 1, Modificadoel = DateTime.Now, IDN_DESPACHO = _IDN_DESPACHO, Id_Estado = param.Id_estado_djai, Descripcion = "" });
 
             this.Close();

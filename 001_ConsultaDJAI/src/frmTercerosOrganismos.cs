@@ -37,7 +37,7 @@ namespace Consulta_DJAI
         private DevExpress.XtraGrid.Columns.GridColumn colEstadoInt;
         private DevExpress.XtraGrid.Columns.GridColumn coldescEstadoInt;
         private DevExpress.XtraGrid.Columns.GridColumn colfInterv;
-        private DevExpress.XtraEditors.SimpleButton cdmExportarExcel;
+        private DevExpress.XtraEditors.SimpleButton cmdExportarExcel;
         private SimpleButton btnImprimir;
         private DevExpress.XtraPrinting.PrintingSystem printingSystem1;
         private System.ComponentModel.IContainer components = null;
@@ -159,7 +159,7 @@ namespace Consulta_DJAI
             }  
         }
 
-        private void cdmExportarExcel_Click(object sender, EventArgs e)
+        private void cmdExportarExcel_Click(object sender, EventArgs e)
         {
             // The file goes to the user's Documents folder.
             String mytemppath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
@@ -234,7 +234,7 @@ namespace Consulta_DJAI
             this.repositoryItemPictureEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
             this.label1 = new System.Windows.Forms.Label();
             this.lblDeclaracion = new System.Windows.Forms.Label();
-            this.cdmExportarExcel = new DevExpress.XtraEditors.SimpleButton();
+            this.cmdExportarExcel = new DevExpress.XtraEditors.SimpleButton();
             this.btnImprimir = new DevExpress.XtraEditors.SimpleButton();
             this.printingSystem1 = new DevExpress.XtraPrinting.PrintingSystem(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
@@ -364,15 +364,15 @@ namespace Consulta_DJAI
             this.lblDeclaracion.TabIndex = 4;
             this.lblDeclaracion.Text = "Declaración:";
             // 
-            // cdmExportarExcel
+            // cmdExportarExcel
             // 
-            this.cdmExportarExcel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cdmExportarExcel.Location = new System.Drawing.Point(467, 9);
-            this.cdmExportarExcel.Name = "cdmExportarExcel";
-            this.cdmExportarExcel.Size = new System.Drawing.Size(172, 27);
-            this.cdmExportarExcel.TabIndex = 5;
-            this.cdmExportarExcel.Text = "Exportar a Archivo Excel";
-            this.cdmExportarExcel.Click += new System.EventHandler(this.cdmExportarExcel_Click);
+            this.cmdExportarExcel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmdExportarExcel.Location = new System.Drawing.Point(467, 9);
+            this.cmdExportarExcel.Name = "cmdExportarExcel";
+            this.cmdExportarExcel.Size = new System.Drawing.Size(172, 27);
+            this.cmdExportarExcel.TabIndex = 5;
+            this.cmdExportarExcel.Text = "Exportar a Archivo Excel";
+            this.cmdExportarExcel.Click += new System.EventHandler(this.cmdExportarExcel_Click);
             // 
             // btnImprimir
             // 
@@ -390,7 +390,7 @@ namespace Consulta_DJAI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(785, 416);
             this.Controls.Add(this.btnImprimir);
-            this.Controls.Add(this.cdmExportarExcel);
+            this.Controls.Add(this.cmdExportarExcel);
             this.Controls.Add(this.lblDeclaracion);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.gridControl1);

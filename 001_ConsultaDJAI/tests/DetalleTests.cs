@@ -135,7 +135,7 @@ namespace Consulta_DJAI.Tests
                 Assert.AreNotEqual(Color.FromArgb(150, Color.Green), colores[2]);
                 Assert.AreNotEqual(Color.FromArgb(150, Color.Salmon), colores[2]);
 
-                Click(form, "cdmExportarExcel");
+                Click(form, "cmdExportarExcel");
                 Assert.AreEqual(4, LeerExportacion(Environment.SpecialFolder.Personal, "Exp_Terc_" + D1 + "_*.XLS").Count);
 
                 string titulo = null;

@@ -93,7 +93,7 @@ namespace Consulta_DJAI.Forms
 
 		private void cmdGrafico_Click(object sender, EventArgs e)
 		{
-			datosGrafico = GraficoEstadosDJADA.cargarDatosGraficos(dtDesde.DateTime, dtHasta.DateTime);
+			datosGrafico = GraficoEstadosDJAIDA.cargarDatosGraficos(dtDesde.DateTime, dtHasta.DateTime);
 			xtraTabControl1.SelectedTabPage = tabGrafico;
 			pnlGrafico.Invalidate();
 		}

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Consulta_DJAI
 {
-    public static class GraficoEstadosDJADA
+    public static class GraficoEstadosDJAIDA
     {
         /// <summary>
         /// Loads per-state counts for the given date range from the stored procedure. It returns
