@@ -216,12 +216,12 @@ namespace Consulta_DJAI
                 string IDN_DESPACHO = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns["DESPACHO"]);
                 // Item and sub-item are read by column position 1 and 2, so they rely on the full
                 // view's column order: Despacho, Item, Sub Item.
-                string cod_sec = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns[1]);
-                string nro_item = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns[2]);
+                string nro_item = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns[1]);
+                string nro_subitem = view.GetRowCellDisplayText(gridView1.Columns.View.FocusedRowHandle, view.Columns[2]);
 
                 if (IDN_DESPACHO != "")
                 {
-                    frmDetalleCancelacion frm = new frmDetalleCancelacion(IDN_DESPACHO, cod_sec, nro_item);
+                    frmDetalleCancelacion frm = new frmDetalleCancelacion(IDN_DESPACHO, nro_item, nro_subitem);
                     frm.ShowDialog(this);
                 }
             }

@@ -107,17 +107,16 @@ namespace Consulta_DJAI
 
             DevExpress.XtraGrid.Views.Base.ColumnView view = gridControlIC.MainView as DevExpress.XtraGrid.Views.Base.ColumnView;
             // The display text of the Despacho column on the focused row is the key passed to the
-            // item detail form; it shadows the field of the same name, so the form's own key is
-            // never changed here.
-            string idn_despacho = view.GetRowCellDisplayText(gridViewIC.FocusedRowHandle, colDESPACHO);
+            // item detail form.
+            string despacho = view.GetRowCellDisplayText(gridViewIC.FocusedRowHandle, colDESPACHO);
 
      
             // An empty display text, as when no row is focused or the cell is blank, opens
             // nothing.
-            if (idn_despacho != "")
+            if (despacho != "")
             {
 
-                frmDetalleItemsIC detalleItems = new frmDetalleItemsIC(idn_despacho);
+                frmDetalleItemsIC detalleItems = new frmDetalleItemsIC(despacho);
                 detalleItems.ShowDialog(this);
 
 

@@ -110,10 +110,10 @@ namespace Consulta_DJAI
         private void cmdExportarInfo_Click(object sender, EventArgs e)
         {
             cmdExportarInfo.Enabled = false; 
-            DevExpress.XtraGrid.Views.Base.ColumnView operadorview = gridControl1.MainView as DevExpress.XtraGrid.Views.Base.ColumnView;
+            DevExpress.XtraGrid.Views.Base.ColumnView view = gridControl1.MainView as DevExpress.XtraGrid.Views.Base.ColumnView;
             // Takes the display text of the Despacho cell in the focused row, so the report is
             // filtered by what the user sees.
-            String _despacho = operadorview.GetRowCellDisplayText(gridView1.FocusedRowHandle, operadorview.Columns["DESPACHO"]);
+            String _despacho = view.GetRowCellDisplayText(gridView1.FocusedRowHandle, view.Columns["DESPACHO"]);
             if (String.IsNullOrEmpty(_despacho))
             {
                 // The button is disabled while the report builds; every exit path must re-enable

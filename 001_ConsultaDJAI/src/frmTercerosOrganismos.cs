@@ -162,15 +162,15 @@ namespace Consulta_DJAI
         private void cmdExportarExcel_Click(object sender, EventArgs e)
         {
             // The file goes to the user's Documents folder.
-            String mytemppath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-            DirectoryInfo dir = new DirectoryInfo(mytemppath);
+            String myDocumentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+            DirectoryInfo dir = new DirectoryInfo(myDocumentsPath);
             // The folder's last write time in ticks, plus one, is used as a file-name suffix. Each
             // export writes into that folder, so the next export gets a different name.
-            long Nro_ms = dir.LastWriteTime.Ticks + 1;
+            long ticks = dir.LastWriteTime.Ticks + 1;
             // The declaration text is put straight into the file name, so characters that are not
             // allowed in paths would make the export fail.
-            string s_archivo = string.Format("Exp_Terc_" + lblDeclaracion.Text + "_{0}.XLS", Nro_ms);
-            s_archivo = System.IO.Path.Combine(mytemppath, s_archivo);
+            string s_archivo = string.Format("Exp_Terc_" + lblDeclaracion.Text + "_{0}.XLS", ticks);
+            s_archivo = System.IO.Path.Combine(myDocumentsPath, s_archivo);
             DevExpress.XtraPrinting.XlsExportOptions options = new DevExpress.XtraPrinting.XlsExportOptions();
             options.ShowGridLines = true;
 

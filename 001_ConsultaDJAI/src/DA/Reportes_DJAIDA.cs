@@ -277,8 +277,8 @@ namespace Consulta_DJAI.DA
                         dr = cmd.ExecuteReader();
                         while (dr.Read())
                         {
-                            Movimientos_de_Estados reportes_djai = load_Movimientos_de_Estados(dr);
-                            list.Add(reportes_djai);
+                            Movimientos_de_Estados movimiento = load_Movimientos_de_Estados(dr);
+                            list.Add(movimiento);
                         }
                         return list;
                     }
