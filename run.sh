@@ -15,7 +15,7 @@ compilar() {
 servicios() {
     service mariadb status >/dev/null 2>&1 || service mariadb start >/dev/null
     mysql < stubs/SqlServer/mariadb-user.sql
-    for db in 001_ConsultaDJAI:djai 002_NotaDePedido:procesoxml; do
+    for db in Consulta_DJAI:djai NotaDePedido:procesoxml; do
         if [ "${1:-}" = fresh ] || ! mysql -e "USE ${db#*:}" 2>/dev/null; then
             mysql < "${db%%:*}/db/schema.sql"
         fi
@@ -33,14 +33,14 @@ case "${1:-}" in
     test)
         compilar
         servicios fresh
-        mysql < 001_ConsultaDJAI/tests/data.sql
-        mysql < 002_NotaDePedido/tests/data.sql
+        mysql < Consulta_DJAI/tests/data.sql
+        mysql < NotaDePedido/tests/data.sql
         consola=$(ls ~/.nuget/packages/nunit.consolerunner/*/tools/nunit3-console.exe | tail -n 1)
         resultados=$(mktemp -d)
         # The exports go to the Documents and Desktop folders of a HOME made for the run.
         HOME="$resultados" xvfb-run -a mono "$consola" --noheader --work="$resultados" \
-            001_ConsultaDJAI/tests/bin/Debug/net48/Consulta_DJAI.Tests.dll \
-            002_NotaDePedido/tests/bin/Debug/net48/NotaDePedido.Tests.dll || estado=$?
+            Consulta_DJAI/tests/bin/Debug/net48/Consulta_DJAI.Tests.dll \
+            NotaDePedido/tests/bin/Debug/net48/NotaDePedido.Tests.dll || estado=$?
         sed -n 's/^<test-run .*total="\([0-9]*\)" passed="\([0-9]*\)" failed="\([0-9]*\)".*/\2 passed, \3 failed/p' \
             "$resultados/TestResult.xml"
         exit "${estado:-0}"
@@ -48,12 +48,12 @@ case "${1:-}" in
     consulta)
         compilar
         servicios
-        exec mono 001_ConsultaDJAI/bin/Debug/net48/Consulta_DJAI.exe "${@:2}"
+        exec mono Consulta_DJAI/bin/Debug/net48/Consulta_DJAI.exe "${@:2}"
         ;;
     nota)
         compilar
         servicios
-        exec mono 002_NotaDePedido/bin/Debug/net48/NotaDePedido.exe "${@:2}"
+        exec mono NotaDePedido/bin/Debug/net48/NotaDePedido.exe "${@:2}"
         ;;
     *)
         sed -n '2,5p' "$0"
